@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.IO;
+
+namespace Zalvazo.Branding.MainstreamFirmwareUpdate
+{
+    public partial class RtfControl : UserControl
+    {
+        public RtfControl()
+        {
+            InitializeComponent();
+        }
+
+        public void LoadRtf(string rtfDocument )
+        {
+            FlowDocument rtfDoc = w_rtf.Document;
+
+            TextRange textRange = new TextRange(rtfDoc.ContentStart, rtfDoc.ContentEnd);
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (StreamWriter sr = new StreamWriter(ms, System.Text.Encoding.Unicode))
+                {
+                    sr.Write(rtfDocument);
+
+                    textRange.Load(ms, DataFormats.Rtf);
+                    sr.Close();
+                    ms.Close();
+                }
+            }
+        }
+    }
+}
