@@ -22,6 +22,9 @@ namespace Zalvazo.Branding.MainstreamFirmwareUpdate
                 using (StreamWriter sr = new StreamWriter(ms, System.Text.Encoding.Unicode))
                 {
                     sr.Write(rtfDocument);
+                    // Hand the text to the stream, and read it from its start.
+                    sr.Flush();
+                    ms.Position = 0;
 
                     textRange.Load(ms, DataFormats.Rtf);
                     sr.Close();
