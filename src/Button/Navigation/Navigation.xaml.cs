@@ -39,7 +39,20 @@ namespace Zalvazo.Branding.MainstreamFirmwareUpdate
 
              w_navigation.Items.Insert(index, newTab);
              newTab.Style = Resources["TabItem_Style1"] as Style;
+             newTab.NextTab += new EventHandler<RoutedEventArgs>(Event_NextTab_Click);
              return newTab;
+        }
+
+        /// <summary>
+        /// A tab asks for the next one after its last page: select the tab after it, where there is one.
+        /// </summary>
+        private void Event_NextTab_Click(object sender, RoutedEventArgs e)
+        {
+            int index = w_navigation.Items.IndexOf(sender);
+            if (index + 1 < w_navigation.Items.Count)
+            {
+                w_navigation.SelectedIndex = index + 1;
+            }
         }
 
         protected override void OnKeyDown(System.Windows.Input.KeyEventArgs e)
