@@ -12,10 +12,10 @@ namespace Zalvazo.Branding.MainstreamFirmwareUpdate.Host
     {
         public HostWindow()
         {
-            // Main is the window's chrome, docked at the top; Navigation fills the rest.
             Width = 800;
             Height = 600;
             WindowStyle = WindowStyle.None;
+            // Main is the window's chrome, docked at the top; Navigation fills the rest.
             Main main = new Main();
             Navigation navigation = new Navigation();
             DockPanel root = new DockPanel();
