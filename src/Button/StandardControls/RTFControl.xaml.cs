@@ -19,10 +19,10 @@ namespace Zalvazo.Branding.MainstreamFirmwareUpdate
             TextRange textRange = new TextRange(rtfDoc.ContentStart, rtfDoc.ContentEnd);
             using (MemoryStream ms = new MemoryStream())
             {
-                using (StreamWriter sr = new StreamWriter(ms, System.Text.Encoding.Unicode))
+                using (StreamWriter sr = new StreamWriter(ms, System.Text.Encoding.Latin1))
                 {
                     sr.Write(rtfDocument);
-                    // Hand the text to the stream, and read it from its start.
+                    // RTF is single-byte text: hand it to the stream without a byte-order mark, and read it from its start.
                     sr.Flush();
                     ms.Position = 0;
 
