@@ -19,15 +19,15 @@ namespace Zalvazo.Branding.MainstreamFirmwareUpdate
             TextRange textRange = new TextRange(rtfDoc.ContentStart, rtfDoc.ContentEnd);
             using (MemoryStream ms = new MemoryStream())
             {
-                using (StreamWriter sr = new StreamWriter(ms, System.Text.Encoding.Latin1))
+                using (StreamWriter sw = new StreamWriter(ms, System.Text.Encoding.Latin1))
                 {
-                    sr.Write(rtfDocument);
+                    sw.Write(rtfDocument);
                     // RTF is single-byte text: hand it to the stream without a byte-order mark, and read it from its start.
-                    sr.Flush();
+                    sw.Flush();
                     ms.Position = 0;
 
                     textRange.Load(ms, DataFormats.Rtf);
-                    sr.Close();
+                    sw.Close();
                     ms.Close();
                 }
             }
